@@ -1,7 +1,6 @@
 using Zalvotia.Ics.SafetyActivities.Localization;
 using Volo.Abp.AspNetCore.Mvc;
 using Volo.Abp.Localization;
-using Volo.Abp.Reflection;
 
 namespace Zalvotia.Ics.SafetyActivities
 {

@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using Volo.Abp;
 using Volo.Abp.Auditing;
 using Volo.Abp.BlobStoring;
-using Volo.Abp.DependencyInjection;
 using Volo.Abp.VirtualFileSystem;
 
 namespace Zalvotia.Ics.EquipmentManagement.BaseInfo;

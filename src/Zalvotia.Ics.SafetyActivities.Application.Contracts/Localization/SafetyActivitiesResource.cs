@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.SafetyActivities.Localization;
+
+public class SafetyActivitiesResource;

@@ -1,0 +1,5 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.SafetyActivities;
+
+public class SafetyActivitiesApplicationContractsModule : AbpModule;

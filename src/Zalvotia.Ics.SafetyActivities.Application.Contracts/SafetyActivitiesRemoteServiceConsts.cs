@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.SafetyActivities;
+
+public static class SafetyActivitiesRemoteServiceConsts
+{
+    public const string RemoteServiceName = "SafetyActivities";
+}

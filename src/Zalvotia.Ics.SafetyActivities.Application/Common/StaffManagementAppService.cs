@@ -1,0 +1,42 @@
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Hosting;
+using Zalvotia.Ics.StaffManagement;
+using Zalvotia.Ics.StaffManagement.BaseInfo.Dtos;
+using Zalvotia.Ics.StaffManagement.StaffManage.Dtos;
+
+namespace Zalvotia.Ics.SafetyActivities.Common;
+
+public class StaffManagementAppService(IConfiguration configuration, IHostEnvironment environment) : IStaffManagementAppService
+{
+    private readonly StaffManagementData _data = StaffManagementData.Load(configuration, environment);
+
+    public Task<ListResultDto<DepartmentInfoDto>> GetAllDepartmentInfoListByCategoryIdAsync(Guid departmentCategoryId)
+    {
+        return Task.FromResult(new ListResultDto<DepartmentInfoDto>(_data.Departments.Where(d => d.DepartmentCategoryId == departmentCategoryId).ToList()));
+    }
+
+    public Task<ListResultDto<DepartmentInfoDto>> GetAllDepartmentListAsync()
+    {
+        return Task.FromResult(new ListResultDto<DepartmentInfoDto>(_data.Departments));
+    }
+
+    public Task<ListResultDto<PostInfoDto>> GetAllPostListAsync()
+    {
+        return Task.FromResult(new ListResultDto<PostInfoDto>(_data.Posts));
+    }
+
+    public Task<ListResultDto<StaffInfoDto>> GetAllStaffListAsync()
+    {
+        return Task.FromResult(new ListResultDto<StaffInfoDto>(_data.Staff));
+    }
+
+    public Task<ListResultDto<TeamInfoDto>> GetAllTeamListAsync()
+    {
+        return Task.FromResult(new ListResultDto<TeamInfoDto>(_data.Teams));
+    }
+
+    public Task<Guid> QueryDepartmentCategoryIdByNoAsync(string no)
+    {
+        return Task.FromResult(_data.DepartmentCategories.FirstOrDefault(c => c.No == no)?.Id ?? Guid.Empty);
+    }
+}

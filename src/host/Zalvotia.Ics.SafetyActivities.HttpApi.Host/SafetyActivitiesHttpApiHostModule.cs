@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.SafetyActivities;
+
+[DependsOn(
+    typeof(SafetyActivitiesApplicationModule),
+    typeof(SafetyActivitiesHttpApiModule))]
+public class SafetyActivitiesHttpApiHostModule : AbpModule;
