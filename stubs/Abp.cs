@@ -8,6 +8,7 @@ using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Microsoft.AspNetCore.Mvc.Routing;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
 using Microsoft.Extensions.FileProviders;
 using Microsoft.Extensions.Hosting;
 using Volo.Abp.AspNetCore.Mvc;
@@ -45,7 +46,6 @@ namespace Volo.Abp.Modularity
         internal List<Delegate> PreConfigureActions { get; } = [];
     }
 
-    [AttributeUsage(AttributeTargets.Class)]
     public class DependsOnAttribute(params Type[] dependedTypes) : Attribute
     {
         public Type[] DependedTypes { get; } = dependedTypes;
@@ -80,7 +80,10 @@ namespace Microsoft.Extensions.DependencyInjection
                 module.PreConfigureServices(context);
             }
             foreach (var module in modules)
+            {
                 module.ConfigureServices(context);
+                AddApplicationServices(services, module.GetType().Assembly);
+            }
             return services;
         }
 
@@ -91,6 +94,13 @@ namespace Microsoft.Extensions.DependencyInjection
             foreach (var dependency in moduleType.GetCustomAttributes<DependsOnAttribute>().SelectMany(a => a.DependedTypes))
                 AddModule(dependency, modules);
             modules.Add((AbpModule)Activator.CreateInstance(moduleType));
+        }
+
+        private static void AddApplicationServices(IServiceCollection services, Assembly assembly)
+        {
+            foreach (var type in assembly.GetTypes().Where(t => !t.IsAbstract && typeof(IApplicationService).IsAssignableFrom(t)))
+                foreach (var serviceType in type.GetInterfaces().Where(i => type.Name.EndsWith(i.Name[1..])))
+                    services.TryAddTransient(serviceType, type);
         }
 
         public static IMvcBuilder AddApplicationPartIfNotExists(this IMvcBuilder builder, Assembly assembly)
@@ -161,16 +171,14 @@ namespace Volo.Abp.Localization
 
     public class LocalizationResourceDictionary : Dictionary<Type, LocalizationResource>
     {
-        public LocalizationResource Get<TResource>() => TryGetValue(typeof(TResource), out var resource) ? resource : this[typeof(TResource)] = new();
+        public LocalizationResource Get<TResource>() => TryGetValue(typeof(TResource), out var resource) ? resource : this[typeof(TResource)] = [];
     }
 
-    public class LocalizationResource
+    public class LocalizationResource : List<Type>
     {
-        public List<Type> BaseResourceTypes { get; } = [];
-
         public LocalizationResource AddBaseTypes(params Type[] types)
         {
-            BaseResourceTypes.AddRange(types);
+            AddRange(types);
             return this;
         }
     }
@@ -266,11 +274,6 @@ namespace System.IO
             return memoryStream.ToArray();
         }
 
-        public static async Task<byte[]> GetAllBytesAsync(this Stream stream)
-        {
-            using var memoryStream = new MemoryStream();
-            await stream.CopyToAsync(memoryStream);
-            return memoryStream.ToArray();
-        }
+        public static Task<byte[]> GetAllBytesAsync(this Stream stream) => Task.FromResult(stream.GetAllBytes());
     }
 }

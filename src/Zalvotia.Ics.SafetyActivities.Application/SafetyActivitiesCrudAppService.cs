@@ -14,10 +14,8 @@ public abstract class SafetyActivitiesCrudAppService<TEntity, TDto, TGetListInpu
 {
     protected virtual string FilterPropertyName => nameof(ActivityEntity.Title);
 
-    public async Task<TDto> GetAsync(Guid id)
-    {
-        return (await FindAsync(id)).Adapt<TDto>();
-    }
+    public async Task<TDto> GetAsync(Guid id) =>
+        (await FindAsync(id)).Adapt<TDto>();
 
     public async Task<TDto> CreateAsync(TCreateInput input)
     {
@@ -40,10 +38,8 @@ public abstract class SafetyActivitiesCrudAppService<TEntity, TDto, TGetListInpu
         await dbContext.SaveChangesAsync();
     }
 
-    public async Task<ListResultDto<TDto>> GetAllListAsync()
-    {
-        return new ListResultDto<TDto>(await ToDtoListAsync(dbContext.Set<TEntity>().OrderBy(e => e.Id)));
-    }
+    public async Task<ListResultDto<TDto>> GetAllListAsync() =>
+        new ListResultDto<TDto>(await ToDtoListAsync(dbContext.Set<TEntity>().OrderBy(e => e.Id)));
 
     public async Task<PagedResultDto<TDto>> GetListAsync(TGetListInput input)
     {
@@ -51,10 +47,8 @@ public abstract class SafetyActivitiesCrudAppService<TEntity, TDto, TGetListInpu
         return new PagedResultDto<TDto>(await query.CountAsync(), await ToDtoListAsync(query.Skip(input.SkipCount).Take(input.MaxResultCount)));
     }
 
-    public Task<PagedResultDto<TDto>> GetListNoPermissionAsync(TGetListInput input)
-    {
-        return GetListAsync(input);
-    }
+    public Task<PagedResultDto<TDto>> GetListNoPermissionAsync(TGetListInput input) =>
+        GetListAsync(input);
 
     protected async Task<FileInfoModel> ExportToExcelAsync(TGetListInput input, string name, IBlobContainer<TempFileSystemBlobContainer> tempBlobContainer)
     {
@@ -72,13 +66,9 @@ public abstract class SafetyActivitiesCrudAppService<TEntity, TDto, TGetListInpu
         return string.IsNullOrEmpty(input.Filter) ? query : query.Where(e => EF.Property<string>(e, propertyName).Contains(input.Filter));
     }
 
-    private static async Task<List<TDto>> ToDtoListAsync(IQueryable<TEntity> query)
-    {
-        return (await query.ToListAsync()).Adapt<List<TDto>>();
-    }
+    private static async Task<List<TDto>> ToDtoListAsync(IQueryable<TEntity> query) =>
+        (await query.ToListAsync()).Adapt<List<TDto>>();
 
-    private async Task<TEntity> FindAsync(Guid id)
-    {
-        return await dbContext.Set<TEntity>().FindAsync(id) ?? throw new EntityNotFoundException(typeof(TEntity), id);
-    }
+    private async Task<TEntity> FindAsync(Guid id) =>
+        await dbContext.Set<TEntity>().FindAsync(id) ?? throw new EntityNotFoundException(typeof(TEntity), id);
 }

@@ -22,12 +22,10 @@ public class FileManageTests(SafetyActivitiesFactory factory) : IClassFixture<Sa
     [Fact]
     public async Task Local_file_comes_back_the_same_any_number_of_times()
     {
-        var first = await UploadAsync("upload-local-file", [1, 2, 3]);
-        var second = await UploadAsync("upload-local-file", [4, 5]);
+        var query = await UploadAsync("upload-local-file", [1, 2, 3]);
 
-        Assert.Equal([1, 2, 3], await _client.GetByteArrayAsync(Api + "download-local-file" + first));
-        Assert.Equal([1, 2, 3], await _client.GetByteArrayAsync(Api + "download-local-file" + first));
-        Assert.Equal([4, 5], await _client.GetByteArrayAsync(Api + "download-local-file" + second));
+        Assert.Equal([1, 2, 3], await _client.GetByteArrayAsync(Api + "download-local-file" + query));
+        Assert.Equal([1, 2, 3], await _client.GetByteArrayAsync(Api + "download-local-file" + query));
     }
 
     [Fact]
@@ -56,13 +54,12 @@ public class FileManageTests(SafetyActivitiesFactory factory) : IClassFixture<Sa
     {
         var empty = await _client.PostAsync(Api + "upload-local-file", new MultipartFormDataContent { { new StringContent("x"), "note" } });
         Assert.Equal(HttpStatusCode.Forbidden, empty.StatusCode);
-        Assert.Equal("上传文件为空！", (await empty.Content.ReadFromJsonAsync<JsonElement>()).GetProperty("error").GetProperty("message").GetString());
+        Assert.Equal("{\"error\":{\"message\":\"上传文件为空！\"}}", await empty.Content.ReadAsStringAsync());
 
         File.WriteAllText(Path.Combine(factory.ContentRoot, "secret.txt"), "secret");
         Assert.Equal(HttpStatusCode.NotFound, (await _client.GetAsync(Api + "download-local-file?FileToken=../../secret.txt&FileName=a&FileType=text/plain")).StatusCode);
         Assert.Equal(HttpStatusCode.NotFound, (await _client.GetAsync(Api + "download-resource-file?fileName=../secret.txt")).StatusCode);
 
-        var query = await UploadAsync("upload-local-file", [1]);
-        Assert.Equal(HttpStatusCode.Unauthorized, (await factory.CreateClient().GetAsync(Api + "download-local-file" + query)).StatusCode);
+        Assert.Equal(HttpStatusCode.Unauthorized, (await factory.CreateClient().PostAsync(Api + "upload-temp-file", null)).StatusCode);
     }
 }

@@ -10,33 +10,21 @@ public class StaffManagementAppService(IConfiguration configuration, IHostEnviro
 {
     private readonly StaffManagementData _data = StaffManagementData.Load(configuration, environment);
 
-    public Task<ListResultDto<DepartmentInfoDto>> GetAllDepartmentInfoListByCategoryIdAsync(Guid departmentCategoryId)
-    {
-        return Task.FromResult(new ListResultDto<DepartmentInfoDto>(_data.Departments.Where(d => d.DepartmentCategoryId == departmentCategoryId).ToList()));
-    }
+    public Task<ListResultDto<DepartmentInfoDto>> GetAllDepartmentInfoListByCategoryIdAsync(Guid departmentCategoryId) =>
+        Task.FromResult(new ListResultDto<DepartmentInfoDto>(_data.Departments.Where(d => d.DepartmentCategoryId == departmentCategoryId).ToList()));
 
-    public Task<ListResultDto<DepartmentInfoDto>> GetAllDepartmentListAsync()
-    {
-        return Task.FromResult(new ListResultDto<DepartmentInfoDto>(_data.Departments));
-    }
+    public Task<ListResultDto<DepartmentInfoDto>> GetAllDepartmentListAsync() =>
+        Task.FromResult(new ListResultDto<DepartmentInfoDto>(_data.Departments));
 
-    public Task<ListResultDto<PostInfoDto>> GetAllPostListAsync()
-    {
-        return Task.FromResult(new ListResultDto<PostInfoDto>(_data.Posts));
-    }
+    public Task<ListResultDto<PostInfoDto>> GetAllPostListAsync() =>
+        Task.FromResult(new ListResultDto<PostInfoDto>(_data.Posts));
 
-    public Task<ListResultDto<StaffInfoDto>> GetAllStaffListAsync()
-    {
-        return Task.FromResult(new ListResultDto<StaffInfoDto>(_data.Staff));
-    }
+    public Task<ListResultDto<StaffInfoDto>> GetAllStaffListAsync() =>
+        Task.FromResult(new ListResultDto<StaffInfoDto>(_data.Staff));
 
-    public Task<ListResultDto<TeamInfoDto>> GetAllTeamListAsync()
-    {
-        return Task.FromResult(new ListResultDto<TeamInfoDto>(_data.Teams));
-    }
+    public Task<ListResultDto<TeamInfoDto>> GetAllTeamListAsync() =>
+        Task.FromResult(new ListResultDto<TeamInfoDto>(_data.Teams));
 
-    public Task<Guid> QueryDepartmentCategoryIdByNoAsync(string no)
-    {
-        return Task.FromResult(_data.DepartmentCategories.FirstOrDefault(c => c.No == no)?.Id ?? Guid.Empty);
-    }
+    public Task<Guid> QueryDepartmentCategoryIdByNoAsync(string no) =>
+        Task.FromResult(_data.DepartmentCategories.FirstOrDefault(c => c.No == no)?.Id ?? Guid.Empty);
 }
