@@ -274,6 +274,11 @@ namespace System.IO
             return memoryStream.ToArray();
         }
 
-        public static Task<byte[]> GetAllBytesAsync(this Stream stream) => Task.FromResult(stream.GetAllBytes());
+        public static async Task<byte[]> GetAllBytesAsync(this Stream stream)
+        {
+            using var memoryStream = new MemoryStream();
+            await stream.CopyToAsync(memoryStream);
+            return memoryStream.ToArray();
+        }
     }
 }

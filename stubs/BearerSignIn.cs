@@ -13,9 +13,10 @@ namespace Stubs
         protected override Task<AuthenticateResult> HandleAuthenticateAsync()
         {
             string header = Request.Headers.Authorization;
-            if (header?.StartsWith("Bearer ") != true || header[7..].Trim() == "")
+            var userName = header?.StartsWith("Bearer ") == true ? header[7..].Trim() : "";
+            if (userName == "")
                 return Task.FromResult(AuthenticateResult.NoResult());
-            var identity = new ClaimsIdentity([new Claim(ClaimTypes.Name, header[7..].Trim())], Scheme.Name);
+            var identity = new ClaimsIdentity([new Claim(ClaimTypes.Name, userName)], Scheme.Name);
             return Task.FromResult(AuthenticateResult.Success(new AuthenticationTicket(new ClaimsPrincipal(identity), Scheme.Name)));
         }
     }
