@@ -14,7 +14,7 @@ using Volo.Abp.Auditing;
 using Volo.Abp.BlobStoring;
 using Volo.Abp.VirtualFileSystem;
 
-namespace Zalvotia.Ics.EquipmentManagement.BaseInfo;
+namespace Zalvotia.Ics.SafetyActivities.BaseInfo;
 
 /// <summary>
 /// 文件管理
