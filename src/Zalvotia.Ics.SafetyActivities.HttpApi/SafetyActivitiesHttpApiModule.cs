@@ -14,7 +14,7 @@ namespace Zalvotia.Ics.SafetyActivities
     {
         public override void PreConfigureServices(ServiceConfigurationContext context)
         {
-            PreConfigure<Microsoft.Extensions.DependencyInjection.IMvcBuilder>(mvcBuilder =>
+            PreConfigure<IMvcBuilder>(mvcBuilder =>
             {
                 mvcBuilder.AddApplicationPartIfNotExists(typeof(SafetyActivitiesHttpApiModule).Assembly);
             });
